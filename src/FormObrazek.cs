@@ -1,0 +1,28 @@
+using BP_Turist;
+
+namespace BP_Turist
+{
+    public partial class FormObrazek : Form
+    {
+        public string Path = "";
+
+        public FormObrazek()
+        {
+            InitializeComponent();
+        }
+
+        private void buttonZavrit_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void FormObrazek_Load(object sender, EventArgs e)
+        {            
+            this.Text = "Detail obrázku";            
+            pcbMain.SizeMode = PictureBoxSizeMode.StretchImage;
+
+            string PathimageStr = Path;
+            pcbMain.Image = Image.FromFile(PathimageStr);
+        }
+    }
+}
