@@ -255,11 +255,11 @@ namespace BP_Turist
             }
 
             // Nastavení fontů s použitím správného BaseFont
-            Font titleFont = new Font(baseFont, 18, iTextSharp.text.Font.BOLD, BaseColor.DARK_GRAY);
-            Font headerFont = new Font(baseFont, 12, iTextSharp.text.Font.BOLD, BaseColor.BLACK);
-            Font contentFont = new Font(baseFont, 10, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
-            Font headerTableFont = new Font(baseFont, 11, iTextSharp.text.Font.BOLD, BaseColor.WHITE);
-            Font footerFont = new Font(baseFont, 8, iTextSharp.text.Font.ITALIC, BaseColor.GRAY);
+            Font titleFont = new Font(baseFont, 18, iTextSharp.text.Font.BOLD, BaseColor.DarkGray);
+            Font headerFont = new Font(baseFont, 12, iTextSharp.text.Font.BOLD, BaseColor.Black);
+            Font contentFont = new Font(baseFont, 10, iTextSharp.text.Font.NORMAL, BaseColor.Black);
+            Font headerTableFont = new Font(baseFont, 11, iTextSharp.text.Font.BOLD, BaseColor.White);
+            Font footerFont = new Font(baseFont, 8, iTextSharp.text.Font.ITALIC, BaseColor.Gray);
 
             try
             {
@@ -272,7 +272,7 @@ namespace BP_Turist
                 document.Add(title);
 
                 // Čára pod nadpisem
-                LineSeparator line = new LineSeparator(1f, 60, BaseColor.DARK_GRAY, Element.ALIGN_CENTER, -5);
+                LineSeparator line = new LineSeparator(1f, 60, BaseColor.DarkGray, Element.ALIGN_CENTER, -5);
                 document.Add(new Chunk(line));
                 document.Add(new Paragraph(" "));
 
@@ -301,7 +301,7 @@ namespace BP_Turist
                 PdfPCell cell2 = new PdfPCell();
                 cell2.Border = Rectangle.NO_BORDER;
                 cell2.Padding = 6f;
-                cell2.BackgroundColor = BaseColor.WHITE;
+                cell2.BackgroundColor = BaseColor.White;
                 Paragraph p2 = new Paragraph();
                 p2.Add(new Chunk("Termín výletu: ", headerFont));
                 string termin = dataPolozka.Termin?.ToString() ?? "Není zadán";
@@ -332,7 +332,7 @@ namespace BP_Turist
                 photoTitle.SpacingBefore = 8f;
                 document.Add(photoTitle);
 
-                LineSeparator photoLine = new LineSeparator(0.5f, 100, BaseColor.LIGHT_GRAY, Element.ALIGN_LEFT, -2);
+                LineSeparator photoLine = new LineSeparator(0.5f, 100, BaseColor.LightGray, Element.ALIGN_LEFT, -2);
                 document.Add(new Chunk(photoLine));
 
                 // Získáme data o fotografiích
@@ -359,7 +359,7 @@ namespace BP_Turist
                     headerCell1.BackgroundColor = new BaseColor(52, 73, 94);
                     headerCell1.Border = Rectangle.BOX;
                     headerCell1.BorderWidth = 1f;
-                    headerCell1.BorderColor = BaseColor.WHITE;
+                    headerCell1.BorderColor = BaseColor.White;
                     photoTable.AddCell(headerCell1);
 
                     PdfPCell headerCell2 = new PdfPCell(new Phrase("FOTOGRAFIE", headerTableFont));
@@ -369,7 +369,7 @@ namespace BP_Turist
                     headerCell2.BackgroundColor = new BaseColor(52, 73, 94);
                     headerCell2.Border = Rectangle.BOX;
                     headerCell2.BorderWidth = 1f;
-                    headerCell2.BorderColor = BaseColor.WHITE;
+                    headerCell2.BorderColor = BaseColor.White;
                     photoTable.AddCell(headerCell2);
 
                     // Přidání řádků s fotografiemi
@@ -399,7 +399,7 @@ namespace BP_Turist
                         }
                         else
                         {
-                            popisCell.BackgroundColor = BaseColor.WHITE;
+                            popisCell.BackgroundColor = BaseColor.White;
                         }
 
                         photoTable.AddCell(popisCell);
@@ -420,7 +420,7 @@ namespace BP_Turist
                         }
                         else
                         {
-                            obrazekCell.BackgroundColor = BaseColor.WHITE;
+                            obrazekCell.BackgroundColor = BaseColor.White;
                         }
 
                         try
@@ -444,7 +444,7 @@ namespace BP_Turist
 
                                 pdfImage.Alignment = Element.ALIGN_CENTER;
                                 pdfImage.BorderWidth = 1f;
-                                pdfImage.BorderColor = BaseColor.LIGHT_GRAY;
+                                pdfImage.BorderColor = BaseColor.LightGray;
                                 obrazekCell.AddElement(pdfImage);
                             }
                             else
@@ -497,7 +497,7 @@ namespace BP_Turist
                 harmonogramTitle.SpacingBefore = 8f;
                 document.Add(harmonogramTitle);
 
-                LineSeparator harmonogramLine = new LineSeparator(0.5f, 100, BaseColor.LIGHT_GRAY, Element.ALIGN_LEFT, -2);
+                LineSeparator harmonogramLine = new LineSeparator(0.5f, 100, BaseColor.LightGray, Element.ALIGN_LEFT, -2);
                 document.Add(new Chunk(harmonogramLine));
 
                 // Získáme data z harmonogramu
@@ -522,7 +522,7 @@ namespace BP_Turist
                     headerCell1.BackgroundColor = new BaseColor(52, 73, 94);
                     headerCell1.Border = Rectangle.BOX;
                     headerCell1.BorderWidth = 1f;
-                    headerCell1.BorderColor = BaseColor.WHITE;
+                    headerCell1.BorderColor = BaseColor.White;
                     harmonogramTable.AddCell(headerCell1);
 
                     PdfPCell headerCell2 = new PdfPCell(new Phrase("POPIS", headerTableFont));
@@ -532,7 +532,7 @@ namespace BP_Turist
                     headerCell2.BackgroundColor = new BaseColor(52, 73, 94);
                     headerCell2.Border = Rectangle.BOX;
                     headerCell2.BorderWidth = 1f;
-                    headerCell2.BorderColor = BaseColor.WHITE;
+                    headerCell2.BorderColor = BaseColor.White;
                     harmonogramTable.AddCell(headerCell2);
 
                     // Data harmonogramu
@@ -576,8 +576,8 @@ namespace BP_Turist
                         }
                         else
                         {
-                            terminCell.BackgroundColor = BaseColor.WHITE;
-                            popisCell.BackgroundColor = BaseColor.WHITE;
+                            terminCell.BackgroundColor = BaseColor.White;
+                            popisCell.BackgroundColor = BaseColor.White;
                         }
 
                         harmonogramTable.AddCell(terminCell);
@@ -614,7 +614,7 @@ namespace BP_Turist
                 document.Add(new Paragraph(" "));
 
                 // Linka v zápatí
-                LineSeparator footerLine = new LineSeparator(1f, 80, BaseColor.LIGHT_GRAY, Element.ALIGN_CENTER, -5);
+                LineSeparator footerLine = new LineSeparator(1f, 80, BaseColor.LightGray, Element.ALIGN_CENTER, -5);
                 document.Add(new Chunk(footerLine));
 
                 // Datum a čas generování zprávy

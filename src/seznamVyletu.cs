@@ -397,27 +397,27 @@ namespace BP_Turist
                         baseFont,
                         18,
                         iTextSharp.text.Font.BOLD,
-                        iTextSharp.text.BaseColor.DARK_GRAY);
+                        iTextSharp.text.BaseColor.DarkGray);
             headerFont = new iTextSharp.text.Font(
                              baseFont,
                              12,
                              iTextSharp.text.Font.BOLD,
-                             iTextSharp.text.BaseColor.BLACK);
+                             iTextSharp.text.BaseColor.Black);
             normalFont = new iTextSharp.text.Font(
                              baseFont,
                              10,
                              iTextSharp.text.Font.NORMAL,
-                             iTextSharp.text.BaseColor.BLACK);
+                             iTextSharp.text.BaseColor.Black);
             tableHeaderFont = new iTextSharp.text.Font(
                                   baseFont,
                                   11,
                                   iTextSharp.text.Font.BOLD,
-                                  iTextSharp.text.BaseColor.WHITE);
+                                  iTextSharp.text.BaseColor.White);
             footerFont = new iTextSharp.text.Font(
                              baseFont,
                              8,
                              iTextSharp.text.Font.ITALIC,
-                             iTextSharp.text.BaseColor.GRAY);
+                             iTextSharp.text.BaseColor.Gray);
 
             try
             {
@@ -431,7 +431,7 @@ namespace BP_Turist
                 // Vodorovná linka pod nadpisem
                 iTextSharp.text.pdf.draw.LineSeparator line =
                     new iTextSharp.text.pdf.draw.LineSeparator(1f, 60f,
-                        iTextSharp.text.BaseColor.DARK_GRAY,
+                        iTextSharp.text.BaseColor.DarkGray,
                         iTextSharp.text.Element.ALIGN_CENTER, -5f);
                 pdfDoc.Add(new iTextSharp.text.Chunk(line));
 
@@ -463,7 +463,7 @@ namespace BP_Turist
                 iTextSharp.text.pdf.PdfPCell dateCell = new iTextSharp.text.pdf.PdfPCell();
                 dateCell.Border = iTextSharp.text.Rectangle.NO_BORDER;
                 dateCell.Padding = 6f;
-                dateCell.BackgroundColor = iTextSharp.text.BaseColor.WHITE;
+                dateCell.BackgroundColor = iTextSharp.text.BaseColor.White;
 
                 iTextSharp.text.Paragraph datePara = new iTextSharp.text.Paragraph();
                 datePara.Add(new iTextSharp.text.Chunk("Termín výletu: ", headerFont));
@@ -501,7 +501,7 @@ namespace BP_Turist
                 // Tenká linka pod nadpisem fotografií
                 iTextSharp.text.pdf.draw.LineSeparator photoDivider =
                     new iTextSharp.text.pdf.draw.LineSeparator(0.5f, 100f,
-                        iTextSharp.text.BaseColor.LIGHT_GRAY,
+                        iTextSharp.text.BaseColor.LightGray,
                         iTextSharp.text.Element.ALIGN_LEFT, -2f);
                 pdfDoc.Add(new iTextSharp.text.Chunk(photoDivider));
 
@@ -526,7 +526,7 @@ namespace BP_Turist
                     descHeaderCell.BackgroundColor = new iTextSharp.text.BaseColor(52, 73, 94);
                     descHeaderCell.Border = iTextSharp.text.Rectangle.BOX;
                     descHeaderCell.BorderWidth = 1f;
-                    descHeaderCell.BorderColor = iTextSharp.text.BaseColor.WHITE;
+                    descHeaderCell.BorderColor = iTextSharp.text.BaseColor.White;
                     photoTable.AddCell(descHeaderCell);
 
                     iTextSharp.text.pdf.PdfPCell imgHeaderCell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase("FOTOGRAFIE", tableHeaderFont));
@@ -536,7 +536,7 @@ namespace BP_Turist
                     imgHeaderCell.BackgroundColor = new iTextSharp.text.BaseColor(52, 73, 94);
                     imgHeaderCell.Border = iTextSharp.text.Rectangle.BOX;
                     imgHeaderCell.BorderWidth = 1f;
-                    imgHeaderCell.BorderColor = iTextSharp.text.BaseColor.WHITE;
+                    imgHeaderCell.BorderColor = iTextSharp.text.BaseColor.White;
                     photoTable.AddCell(imgHeaderCell);
 
                     // Projdu fotky a přidám je do tabulky
@@ -563,7 +563,7 @@ namespace BP_Turist
                         if (i % 2 == 1)
                             descCell.BackgroundColor = new iTextSharp.text.BaseColor(250, 250, 250);
                         else
-                            descCell.BackgroundColor = iTextSharp.text.BaseColor.WHITE;
+                            descCell.BackgroundColor = iTextSharp.text.BaseColor.White;
 
                         photoTable.AddCell(descCell);
 
@@ -581,7 +581,7 @@ namespace BP_Turist
                         if (i % 2 == 1)
                             imgCell.BackgroundColor = new iTextSharp.text.BaseColor(250, 250, 250);
                         else
-                            imgCell.BackgroundColor = iTextSharp.text.BaseColor.WHITE;
+                            imgCell.BackgroundColor = iTextSharp.text.BaseColor.White;
 
                         // A corrupt or unreadable image only replaces that one cell with an error
                         // text, so the rest of the report is still written.
@@ -605,7 +605,7 @@ namespace BP_Turist
 
                                 img.Alignment = iTextSharp.text.Element.ALIGN_CENTER;
                                 img.BorderWidth = 1f;
-                                img.BorderColor = iTextSharp.text.BaseColor.LIGHT_GRAY;
+                                img.BorderColor = iTextSharp.text.BaseColor.LightGray;
 
                                 imgCell.AddElement(img);
                             }
@@ -662,7 +662,7 @@ namespace BP_Turist
                 // Další tenká linka pod nadpisem harmonogramu
                 iTextSharp.text.pdf.draw.LineSeparator scheduleDivider =
                     new iTextSharp.text.pdf.draw.LineSeparator(0.5f, 100f,
-                        iTextSharp.text.BaseColor.LIGHT_GRAY,
+                        iTextSharp.text.BaseColor.LightGray,
                         iTextSharp.text.Element.ALIGN_LEFT, -2f);
                 pdfDoc.Add(new iTextSharp.text.Chunk(scheduleDivider));
 
@@ -687,7 +687,7 @@ namespace BP_Turist
                     dateHeaderCell.BackgroundColor = new iTextSharp.text.BaseColor(52, 73, 94);
                     dateHeaderCell.Border = iTextSharp.text.Rectangle.BOX;
                     dateHeaderCell.BorderWidth = 1f;
-                    dateHeaderCell.BorderColor = iTextSharp.text.BaseColor.WHITE;
+                    dateHeaderCell.BorderColor = iTextSharp.text.BaseColor.White;
                     scheduleTable.AddCell(dateHeaderCell);
 
                     iTextSharp.text.pdf.PdfPCell descHeaderCell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase("POPIS", tableHeaderFont));
@@ -697,7 +697,7 @@ namespace BP_Turist
                     descHeaderCell.BackgroundColor = new iTextSharp.text.BaseColor(52, 73, 94);
                     descHeaderCell.Border = iTextSharp.text.Rectangle.BOX;
                     descHeaderCell.BorderWidth = 1f;
-                    descHeaderCell.BorderColor = iTextSharp.text.BaseColor.WHITE;
+                    descHeaderCell.BorderColor = iTextSharp.text.BaseColor.White;
                     scheduleTable.AddCell(descHeaderCell);
 
                     // Řádky
@@ -737,8 +737,8 @@ namespace BP_Turist
                         }
                         else
                         {
-                            termCell.BackgroundColor = iTextSharp.text.BaseColor.WHITE;
-                            descCell.BackgroundColor = iTextSharp.text.BaseColor.WHITE;
+                            termCell.BackgroundColor = iTextSharp.text.BaseColor.White;
+                            descCell.BackgroundColor = iTextSharp.text.BaseColor.White;
                         }
 
                         scheduleTable.AddCell(termCell);
@@ -774,7 +774,7 @@ namespace BP_Turist
                 // Závěrečná dělící linka před patičkou
                 iTextSharp.text.pdf.draw.LineSeparator footerDivider =
                     new iTextSharp.text.pdf.draw.LineSeparator(1f, 80f,
-                        iTextSharp.text.BaseColor.LIGHT_GRAY,
+                        iTextSharp.text.BaseColor.LightGray,
                         iTextSharp.text.Element.ALIGN_CENTER, -5f);
                 pdfDoc.Add(new iTextSharp.text.Chunk(footerDivider));
 
@@ -1120,7 +1120,6 @@ private void InitializeComponent() {
     //
     this.textBoxVychledat.Location = new System.Drawing.Point(370, 51);
     this.textBoxVychledat.Name = "textBoxVychledat";
-    this.textBoxVychledat.PlaceholderText = "Text pro vyhledávání";
     this.textBoxVychledat.RightToLeft = System.Windows.Forms.RightToLeft.No;
     this.textBoxVychledat.Size = new System.Drawing.Size(127, 23);
     this.textBoxVychledat.TabIndex = 5;
