@@ -135,6 +135,11 @@ namespace BP_Turist
             return loFotka;
         }
 
+        public static bool SaveFotka(Fotka aoFotka)
+        {
+            return Ulozit("Fotka", msSloupceSouboru, ref aoFotka.ID, aoFotka.ID_Vylet, aoFotka.Path, aoFotka.Popis);
+        }
+
         public static bool DeleteFotka(int aiID)
         {
             return Smazat("Fotka", aiID);
@@ -160,6 +165,12 @@ namespace BP_Turist
             return SeznamVyletu("Harmonogram", "Termin_cas", aiID_Vylet);
         }
 
+        public static bool SaveHarmonogram(Harmonogram aoHarmonogram)
+        {
+            return Ulozit("Harmonogram", new[] { "ID_Vylet", "Termin_cas", "Popis" }, ref aoHarmonogram.ID,
+                aoHarmonogram.ID_Vylet, aoHarmonogram.Termin_cas, aoHarmonogram.Popis);
+        }
+
         public static bool DeleteHarmonogram(int aiID)
         {
             return Smazat("Harmonogram", aiID);
@@ -168,6 +179,11 @@ namespace BP_Turist
         public static DataTable GetSeznam_Prilohy(int aiID_Vylet)
         {
             return SeznamVyletu("Priloha", "Path", aiID_Vylet);
+        }
+
+        public static bool SavePriloha(Priloha aoPriloha)
+        {
+            return Ulozit("Priloha", msSloupceSouboru, ref aoPriloha.ID, aoPriloha.ID_Vylet, aoPriloha.Path, aoPriloha.Popis);
         }
 
         public static bool DeletePriloha(int aiID)
