@@ -112,7 +112,7 @@ namespace BP_Turist
 
         private void buttonUpravit_Click(object sender, EventArgs e)
         {
-            DataGridViewCellEventArgs loDgvArg = new DataGridViewCellEventArgs(1, 0);
+            DataGridViewCellEventArgs loDgvArg = new DataGridViewCellEventArgs(1, dgvSeznam.CurrentCellAddress.Y);
             dgvSeznam_CellClick(null, loDgvArg);
 
             OtevriDetailForm();

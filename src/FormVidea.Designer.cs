@@ -32,6 +32,7 @@ namespace BP_Turist
             this.buttonSmazat = new System.Windows.Forms.Button();
             this.buttonPridat = new System.Windows.Forms.Button();
             this.dgvSeznam = new System.Windows.Forms.DataGridView();
+            this.buttonPrehrat = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.dgvSeznam)).BeginInit();
             this.SuspendLayout();
             // 
@@ -81,11 +82,22 @@ namespace BP_Turist
             this.dgvSeznam.TabIndex = 4;
             this.dgvSeznam.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvSeznam_CellClick);
             // 
+            // buttonPrehrat
+            // 
+            this.buttonPrehrat.Location = new System.Drawing.Point(409, 12);
+            this.buttonPrehrat.Name = "buttonPrehrat";
+            this.buttonPrehrat.Size = new System.Drawing.Size(103, 50);
+            this.buttonPrehrat.TabIndex = 8;
+            this.buttonPrehrat.Text = "Přehrát video";
+            this.buttonPrehrat.UseVisualStyleBackColor = true;
+            this.buttonPrehrat.Click += new System.EventHandler(this.buttonPrehrat_Click);
+            // 
             // FormVidea
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(800, 450);
+            this.Controls.Add(this.buttonPrehrat);
             this.Controls.Add(this.buttonZavrit);
             this.Controls.Add(this.buttonSmazat);
             this.Controls.Add(this.buttonPridat);
@@ -103,5 +115,6 @@ namespace BP_Turist
         private Button buttonSmazat;
         private Button buttonPridat;
         private DataGridView dgvSeznam;
+        private Button buttonPrehrat;
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Data;
 using System.Diagnostics;
 using System.Windows.Forms;
 
@@ -109,7 +110,17 @@ namespace BP_Turist
 
         private void buttonPrehrat_Click(object sender, EventArgs e)
         {
-            Process.Start("C:\\Users\\talrano\\OneDrive\\Plocha\\dog-2.mp4");
+            // Hands the selected video's stored path to the system, which opens it in its player.
+            // Mono's shell execute does not pass a document on to xdg-open, so on Linux it is called.
+            string lsPath = ((DataTable)dgvSeznam.DataSource).Select("ID = " + miID_Polozka)[0]["Path"].ToString();
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                Process.Start("xdg-open", "\"" + lsPath + "\"");
+            }
+            else
+            {
+                Process.Start(lsPath);
+            }
         }
     }
 }

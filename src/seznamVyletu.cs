@@ -47,10 +47,9 @@ namespace BP_Turist
         private void buttonUpravit_Click(object sender, EventArgs e)
         {
             //Nejdriv provedu nactena informaci o vylu v aplikaci
-            DataGridViewCellEventArgs e1 = new DataGridViewCellEventArgs(1, 0);
-            // Simulates a click on row 0, so the row passed in is ignored: editing always opens
-            // the first row of the grid, not the row the user selected. With an empty grid the
-            // handler returns and the previously selected ID stays.
+            DataGridViewCellEventArgs e1 = new DataGridViewCellEventArgs(1, dgvSeznam.CurrentCellAddress.Y);
+            // Simulates a click on the grid's current row, so editing opens the row the user
+            // selected. With an empty grid the handler returns and the previously selected ID stays.
             dgvSeznam_CellClick(null, e1);
             OtevriDetailForm();
 
