@@ -24,6 +24,7 @@ public partial class FormDetailUser : Form
     public FormDetailUser()
     {
         InitializeComponent();
+        ShowInTaskbar = false;
     }
 
     private void FormDetailUser_Load(object sender, EventArgs e)
@@ -46,7 +47,6 @@ public partial class FormDetailUser : Form
         Text = "Detail uživatele";
         MinimizeBox = false;  
         MaximizeBox = false;  
-        ShowInTaskbar = false;
 
         rdbUser.Checked = true;
         

@@ -36,6 +36,7 @@ namespace BP_Turist
         public FormPridat()
         {
             InitializeComponent();
+            ShowInTaskbar = false;
         }
 
         private void FormPridat_Load(object sender, EventArgs e)
@@ -64,7 +65,6 @@ namespace BP_Turist
             Text = "Detail výletu";
             MinimizeBox = false;
             MaximizeBox = false;
-            ShowInTaskbar = false;
             // Enter triggers Save and Esc triggers Cancel.
             AcceptButton = button1;
             CancelButton = buttonZrusit;
