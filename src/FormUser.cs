@@ -139,6 +139,8 @@ namespace BP_Turist
         {
             // This ends the whole application, not just this form.
             Application.Exit();
+            // Under Mono, Application.Exit from a modal window leaves Program.Main's loop waiting.
+            Environment.Exit(0);
         }
     }
 }

@@ -308,11 +308,15 @@ namespace BP_Turist
         {
             // Zavře celou aplikaci
             Application.Exit();
+            // Under Mono, Application.Exit from a modal window leaves Program.Main's loop waiting.
+            Environment.Exit(0);
         }
 
         private void menuUkoncit_Click(object sender, EventArgs e)
         {
             Application.Exit();
+            // Under Mono, Application.Exit from a modal window leaves Program.Main's loop waiting.
+            Environment.Exit(0);
         }
 
 
