@@ -112,7 +112,10 @@ namespace BP_Turist
         {
             // Hands the selected video's stored path to the system, which opens it in its player.
             // Mono's shell execute does not pass a document on to xdg-open, so on Linux it is called.
-            string lsPath = ((DataTable)dgvSeznam.DataSource).Select("ID = " + miID_Polozka)[0]["Path"].ToString();
+            DataRow[] loRadky = ((DataTable)dgvSeznam.DataSource).Select("ID = " + miID_Polozka);
+            // Before a row is clicked no video has the selected ID, so nothing is started.
+            if (loRadky.Length == 0) { return; }
+            string lsPath = loRadky[0]["Path"].ToString();
             if (Environment.OSVersion.Platform == PlatformID.Unix)
             {
                 Process.Start("xdg-open", "\"" + lsPath + "\"");

@@ -192,11 +192,11 @@ namespace BP_Turist.Tests
             Databaze.SaveVideo(new Video { ID_Vylet = liVylet, Path = "/videa/první.mp4" });
             Databaze.SaveVideo(new Video { ID_Vylet = liVylet, Path = "/videa/druhé video.mp4" });
 
-            // A stand-in for xdg-open, first on the path, records what it is handed.
+            // A stand-in for xdg-open, first on the path, records all it is handed.
             string lsSlozka = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "vylet_xdg")).FullName;
             string lsZaznam = Path.Combine(lsSlozka, "predano.txt");
             File.Delete(lsZaznam);
-            File.WriteAllText(Path.Combine(lsSlozka, "xdg-open"), "#!/bin/sh\nprintf '%s' \"$1\" > " + lsZaznam + "\n");
+            File.WriteAllText(Path.Combine(lsSlozka, "xdg-open"), "#!/bin/sh\nprintf '%s' \"$1\" >> " + lsZaznam + "\n");
             Process.Start("chmod", "+x " + Path.Combine(lsSlozka, "xdg-open")).WaitForExit();
             string lsCesta = Environment.GetEnvironmentVariable("PATH");
             Environment.SetEnvironmentVariable("PATH", lsSlozka + ":" + lsCesta);
@@ -207,6 +207,8 @@ namespace BP_Turist.Tests
                     FormVidea loVidea = new FormVidea { ID_Vylet = liVylet };
                     loVidea.Show();
                     DataGridView loMrizka = Pomoc.Pole<DataGridView>(loVidea, "dgvSeznam");
+                    // Before a row is chosen the button starts nothing.
+                    Pomoc.Klik(loVidea, "buttonPrehrat_Click");
                     Pomoc.Klik(loVidea, "dgvSeznam_CellClick", new DataGridViewCellEventArgs(2, 1));
                     Pomoc.Klik(loVidea, "buttonPrehrat_Click");
                     loVidea.Close();
