@@ -49,6 +49,7 @@ public partial class FormDetailUser : Form
         MaximizeBox = false;  
 
         rdbUser.Checked = true;
+        txtHeslo.PasswordChar = '*';
         
         AcceptButton = button1;     
         CancelButton = buttonZavrit; 
@@ -109,8 +110,11 @@ public partial class FormDetailUser : Form
 
         vysledek = Databaze.SaveUzivatele(moUzivatel);
         
-        miIDPolozka = moUzivatel.ID;
-        mbOKClicked = true;
+        if (vysledek)
+        {
+            miIDPolozka = moUzivatel.ID;
+            mbOKClicked = true;
+        }
         
         return vysledek;
     }

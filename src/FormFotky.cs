@@ -69,12 +69,14 @@ public partial class FormFotky : Form
     private void dgvSeznam_CellClick(object sender, DataGridViewCellEventArgs e)
     {
         int miRowIndex = e.RowIndex;
+        // A header click gives row -1, so the grid's current row is taken; with none, no photo.
         if (miRowIndex < 0)
         {
-            miRowIndex = 0;
+            miRowIndex = dgvSeznam.CurrentCellAddress.Y;
         }
-        if (miRowIndex >= dgvSeznam.Rows.Count)
+        if (miRowIndex < 0 || miRowIndex >= dgvSeznam.Rows.Count)
         {
+            miID_Polozka = 0;
             return;
         }
 
@@ -99,6 +101,7 @@ public partial class FormFotky : Form
     {
         if (MessageBox.Show("Chcete skutečně smazat vybranou fotku?", cConstant.gsNazevAplikace, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
+            dgvSeznam_CellClick(null, new DataGridViewCellEventArgs(2, dgvSeznam.CurrentCellAddress.Y));
             if (Databaze.DeleteFotka(miID_Polozka))
             {
                 NacistData();
@@ -109,6 +112,7 @@ public partial class FormFotky : Form
     private void buttonObrazek_Click(object sender, EventArgs e)
     {
         Fotka foto = new Fotka();
+        dgvSeznam_CellClick(null, new DataGridViewCellEventArgs(2, dgvSeznam.CurrentCellAddress.Y));
         foto = Databaze.GetFotka(miID_Polozka);
 
         FormObrazek frmObrazek = new FormObrazek();

@@ -61,6 +61,7 @@ namespace BP_Turist
                                                    MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (vResult == DialogResult.Yes)
             {
+                dgvSeznam_CellClick(null, new DataGridViewCellEventArgs(2, dgvSeznam.CurrentCellAddress.Y));
                 vbDelete = Databaze.DeleteHarmonogram(miID_Polozka);
                 
                 if (vbDelete == true)
@@ -72,9 +73,10 @@ namespace BP_Turist
         {
             int viRadek = e.RowIndex;
 
-            if (viRadek < 0) viRadek = 0;
+            // A header click gives row -1, so the grid's current row is taken; with none, no item.
+            if (viRadek < 0) viRadek = dgvSeznam.CurrentCellAddress.Y;
 
-            if (dgvSeznam.Rows.Count == 0) return;
+            if (viRadek < 0 || dgvSeznam.Rows.Count == 0) { miID_Polozka = 0; return; }
 
             miID_Polozka = int.Parse(dgvSeznam.Rows[viRadek].Cells[0].Value.ToString());
         }

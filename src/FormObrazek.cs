@@ -22,7 +22,11 @@ namespace BP_Turist
             pcbMain.SizeMode = PictureBoxSizeMode.StretchImage;
 
             string PathimageStr = Path;
-            pcbMain.Image = Image.FromFile(PathimageStr);
+            // A copy is shown, so the file is released at once and not kept locked.
+            using (Image loObrazek = Image.FromFile(PathimageStr))
+            {
+                pcbMain.Image = new Bitmap(loObrazek);
+            }
         }
     }
 }

@@ -132,9 +132,12 @@ namespace BP_Turist
         {
             bool bRunFunction = false;
             bRunFunction = Databaze.SavePolozka(moPolozka);
-            //Nastaveni Klice na hodnotu prvku objektu moPolozka
-            miIDPolozka = moPolozka.ID;
-            mbOKClicked = true;
+            if (bRunFunction)
+            {
+                //Nastaveni Klice na hodnotu prvku objektu moPolozka
+                miIDPolozka = moPolozka.ID;
+                mbOKClicked = true;
+            }
 
             return bRunFunction;
         }
@@ -233,7 +236,8 @@ namespace BP_Turist
             // FileMode.Create overwrites an earlier report for the same trip, e.g. ID 12 always
             // writes Zprava_Vyletu_12.pdf on the desktop. If the file is open elsewhere this
             // throws before the try block, so no message box is shown.
-            PdfWriter writer = PdfWriter.GetInstance(document, new FileStream(cestaPDF, FileMode.Create));
+            FileStream souborPDF = new FileStream(cestaPDF, FileMode.Create);
+            PdfWriter writer = PdfWriter.GetInstance(document, souborPDF);
             document.Open();
 
             // Registrace poskytovatele kódování pro správné zobrazení češtiny
@@ -645,10 +649,11 @@ namespace BP_Turist
             }
             finally
             {
-                // Closing the document in finally also flushes and closes the writer and the
-                // FileStream, so the file handle is released even when building the content
+                // Closing the document in finally flushes the writer; the writer leaves the FileStream
+                // open, so it is closed too and the file is released even when building the content
                 // throws.
                 document.Close();
+                souborPDF.Close();
             }
 
             MessageBox.Show("Závěrečná zpráva byla úspěšně vytvořena a uložena na plochu.", cConstant.gsNazevAplikace,

@@ -8,8 +8,8 @@ namespace BP_Turist
     public partial class FormPrilohy : Form
     {
         /// <summary>
-        /// ID of the attachment last clicked in the grid; 0 until a row is clicked. Delete and
-        /// reselection after reload both use it.
+        /// ID of the attachment last clicked in the grid, or of its current row when deleting; 0
+        /// when there is none. Delete and reselection after reload both use it.
         /// </summary>
         int miID_Polozka = 0;
         public int ID_Vylet = 0;
@@ -70,6 +70,8 @@ namespace BP_Turist
             // The list is reloaded only when the user confirms and DeletePriloha returns true.
             if (dialogResult == DialogResult.Yes)
             {
+                // The attachment of the grid's current row is deleted.
+                dgvSeznam_CellClick(null, new DataGridViewCellEventArgs(2, dgvSeznam.CurrentCellAddress.Y));
                 if (Databaze.DeletePriloha(miID_Polozka))
                 {
                     NacistData();
@@ -111,15 +113,16 @@ namespace BP_Turist
         {
             int iRadka = 0;
             iRadka = e.RowIndex;
-            // A header click gives RowIndex -1, which is treated as row 0. With no rows, the
-            // method returns and the selection is unchanged.
+            // A header click gives RowIndex -1, so the grid's current row is taken. With no
+            // current row, no attachment is selected.
             if (iRadka < 0)
             {
-                iRadka = 0;
+                iRadka = dgvSeznam.CurrentCellAddress.Y;
             }
 
-            if (iRadka >= dgvSeznam.Rows.Count)
+            if (iRadka < 0 || iRadka >= dgvSeznam.Rows.Count)
             {
+                miID_Polozka = 0;
                 return;
             }
 

@@ -75,8 +75,9 @@ namespace BP_Turist
         private void dgvSeznam_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             int li_Row = e.RowIndex;
-            // A header click gives row -1, so it falls back to the first row.
-            if (li_Row < 0) { li_Row = 0; }
+            // A header click gives row -1, so the grid's current row is taken; with none, no user.
+            if (li_Row < 0) { li_Row = dgvSeznam.CurrentCellAddress.Y; }
+            if (li_Row < 0) { miID_Polozka = 0; return; }
 
             miID_Polozka = int.Parse(dgvSeznam.Rows[li_Row].Cells[0].Value.ToString());
         }
@@ -107,6 +108,7 @@ namespace BP_Turist
             {
                 miID_Polozka = loDetailForm.IDPolozka;
                 NacistData();
+                NastaveniUI();
             }
         }
 
@@ -127,10 +129,13 @@ namespace BP_Turist
         {
             if(MessageBox.Show("Chcete skutečně smazat vybraného uživatele?", cConstant.gsNazevAplikace, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
             {
+                // The user of the grid's current row is deleted, as Upravit edits it.
+                dgvSeznam_CellClick(null, new DataGridViewCellEventArgs(1, dgvSeznam.CurrentCellAddress.Y));
                 // The list reloads only when the delete reports success.
                 if(Databaze.DeleteUzivatele(miID_Polozka)) 
                 {
                     NacistData();
+                    NastaveniUI();
                 }
             }
         }

@@ -9,7 +9,7 @@ namespace BP_Turist
     public partial class FormVidea : Form
     {
         /// <summary>
-        /// ID of the selected video. It stays zero until a row is clicked.
+        /// ID of the selected video, taken from the grid's current row; zero when there is none.
         /// </summary>
         private int miID_Polozka = 0;
         /// <summary>
@@ -91,8 +91,9 @@ namespace BP_Turist
         private void dgvSeznam_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             int li_Row = e.RowIndex;
-            // A header click gives row -1, so it falls back to the first row.
-            if (li_Row < 0) { li_Row = 0; }
+            // A header click gives row -1, so the grid's current row is taken; with none, no video.
+            if (li_Row < 0) { li_Row = dgvSeznam.CurrentCellAddress.Y; }
+            if (li_Row < 0) { miID_Polozka = 0; return; }
 
             miID_Polozka = int.Parse(dgvSeznam.Rows[li_Row].Cells[0].Value.ToString());
         }
@@ -101,6 +102,8 @@ namespace BP_Turist
         {
             if (MessageBox.Show("Chcete skutečně smazat vybrané video?", cConstant.gsNazevAplikace, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
             {
+                // The video of the grid's current row is deleted.
+                dgvSeznam_CellClick(null, new DataGridViewCellEventArgs(2, dgvSeznam.CurrentCellAddress.Y));
                 if (Databaze.DeleteVideo(miID_Polozka))
                 {
                     NacistData();
@@ -112,8 +115,9 @@ namespace BP_Turist
         {
             // Hands the selected video's stored path to the system, which opens it in its player.
             // Mono's shell execute does not pass a document on to xdg-open, so on Linux it is called.
+            dgvSeznam_CellClick(null, new DataGridViewCellEventArgs(2, dgvSeznam.CurrentCellAddress.Y));
             DataRow[] loRadky = ((DataTable)dgvSeznam.DataSource).Select("ID = " + miID_Polozka);
-            // Before a row is clicked no video has the selected ID, so nothing is started.
+            // With an empty list no video has the selected ID, so nothing is started.
             if (loRadky.Length == 0) { return; }
             string lsPath = loRadky[0]["Path"].ToString();
             if (Environment.OSVersion.Platform == PlatformID.Unix)

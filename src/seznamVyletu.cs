@@ -49,7 +49,7 @@ namespace BP_Turist
             //Nejdriv provedu nactena informaci o vylu v aplikaci
             DataGridViewCellEventArgs e1 = new DataGridViewCellEventArgs(1, dgvSeznam.CurrentCellAddress.Y);
             // Simulates a click on the grid's current row, so editing opens the row the user
-            // selected. With an empty grid the handler returns and the previously selected ID stays.
+            // selected. With an empty grid the ID is 0, so the form opens empty.
             dgvSeznam_CellClick(null, e1);
             OtevriDetailForm();
 
@@ -209,9 +209,9 @@ namespace BP_Turist
                                 , MessageBoxIcon.Question)
                             == System.Windows.Forms.DialogResult.Yes)
             {
-                // Deletes whatever ID was last stored. Before any row has been clicked, this is
-                // the ID that NacistData left (0 at startup), not necessarily the highlighted row.
+                // Deletes the trip of the grid's current row, as Upravit edits it.
                 // The grid is reloaded only when the delete reports success.
+                dgvSeznam_CellClick(null, new DataGridViewCellEventArgs(1, dgvSeznam.CurrentCellAddress.Y));
                 if (Databaze.DeletePolozka(this.miID_Polozka))
                 {
                     NacistData();
@@ -232,15 +232,16 @@ namespace BP_Turist
             //z dgv si nactu ID polozky
             if (dgvSeznam.Rows.Count == 0)
             {
+                miID_Polozka = 0;
                 return;
             }
 
             int xRadek = e.RowIndex;
             if (xRadek < 0)
             {
-                // A negative row index comes from a header click. It is mapped to row 0, which
-                // exists because the empty-grid case has already returned above.
-                xRadek = 0; //radek 0 je vzdy
+                // A negative row index comes from a header click. The grid's current row is taken,
+                // or row 0, which exists because the empty-grid case has already returned above.
+                xRadek = Math.Max(dgvSeznam.CurrentCellAddress.Y, 0); //radek 0 je vzdy
             }
 
             // Column 0 holds the item ID; this ID drives editing, deletion and the PDF export. A
@@ -251,7 +252,7 @@ namespace BP_Turist
 
         /// <summary>
         /// Opens the form for the ID set by the preceding CellClick; double-clicking the header
-        /// area reuses row 0 or the earlier ID.
+        /// area reuses the current row's ID.
         /// </summary>
         private void dgvSeznam_DoubleClick(object sender, EventArgs e)
         {
@@ -343,13 +344,14 @@ namespace BP_Turist
 
 
         /// <summary>
-        /// Builds a PDF report for the trip whose ID was last stored and writes it to the desktop
+        /// Builds a PDF report for the trip of the grid's current row and writes it to the desktop
         /// as Zprava_Vyletu_&lt;ID&gt;.pdf. For ID 5 the file is Zprava_Vyletu_5.pdf. An existing
         /// file with the same name is overwritten because FileMode.Create is used.
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
             // Získání detailů polozky
+            dgvSeznam_CellClick(null, new DataGridViewCellEventArgs(1, dgvSeznam.CurrentCellAddress.Y));
             Polozka polozka = Databaze.GetPolozka(this.miID_Polozka);
 
             // Vytvoření PDF dokumentu
@@ -361,7 +363,8 @@ namespace BP_Turist
 
             // The file is created before any content is built, so a failure further down still
             // leaves a file on the desktop. The error path returns before the preview step.
-            iTextSharp.text.pdf.PdfWriter.GetInstance(pdfDoc, new FileStream(filePath, FileMode.Create));
+            FileStream souborPDF = new FileStream(filePath, FileMode.Create);
+            iTextSharp.text.pdf.PdfWriter.GetInstance(pdfDoc, souborPDF);
             pdfDoc.Open();
 
             // Nejdříve registruj poskytovatele kódování
@@ -817,6 +820,8 @@ namespace BP_Turist
             {
                 // Vždy zavolám Close() v tomto jednoduchém ale určitém modelu, abych předešel zamykání souboru
                 pdfDoc.Close();
+                // The writer leaves the file open, so it is closed here and the next report can replace it.
+                souborPDF.Close();
             }
 
             MessageBox.Show("Závěrečná zpráva byla úspěšně vytvořena a uložena na plochu.",
@@ -863,8 +868,7 @@ namespace BP_Turist
 
         /// <summary>
         /// Exports all trips, not the search result, with one row per trip separated by semicolons.
-        /// There is no header row. Values are not quoted, so a semicolon or line break inside a
-        /// value shifts the columns.
+        /// There is no header row. A value holding a semicolon, a quote or a line break is quoted.
         /// </summary>
         private void VytvoreniSouboruCSV()
         {
@@ -892,7 +896,7 @@ namespace BP_Turist
                     string termin = ot.Rows[i]["Termin"].ToString();
                     string vstupne = ot.Rows[i]["Vstupne"].ToString();
                     string webove_stranky = ot.Rows[i]["Webove_Stranky"].ToString();
-                    sw.WriteLine(nazev + ";" + lokace + ";" + popis + ";" + termin + ";" + vstupne + ";" + webove_stranky);
+                    sw.WriteLine(HodnotaCSV(nazev) + ";" + HodnotaCSV(lokace) + ";" + HodnotaCSV(popis) + ";" + HodnotaCSV(termin) + ";" + HodnotaCSV(vstupne) + ";" + HodnotaCSV(webove_stranky));
 
                 }
 
@@ -989,7 +993,9 @@ namespace BP_Turist
                         // written as plain text.
                         if (JeOdkazWebu(sUkol7))
                         {
-                            sw.WriteLine($"<a href=\"{sOdkazText}\" target=\"_blank\">{sOdkazText}</a>");
+                            // An address without a scheme gets http://, so it does not point at a local file.
+                            string sOdkaz = sUkol7.Contains(':') ? sOdkazText : "http://" + sOdkazText;
+                            sw.WriteLine($"<a href=\"{sOdkaz}\" target=\"_blank\">{sOdkazText}</a>");
                         }
                         else
                         {
@@ -1020,8 +1026,21 @@ namespace BP_Turist
             {
                 return uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps;
             }
-            // adresa bez schematu (napr. www.neco.cz)
-            return !sAdresa.Contains(':');
+            // adresa bez schematu (napr. www.neco.cz); prázdná adresa odkazem není
+            return sAdresa != "" && !sAdresa.Contains(':');
+        }
+
+        /// <summary>
+        /// One CSV value: a value holding a semicolon, a quote or a line break is put in quotes,
+        /// with its quotes doubled.
+        /// </summary>
+        private static string HodnotaCSV(string sHodnota)
+        {
+            if (sHodnota.IndexOfAny(new[] { ';', '"', '\r', '\n' }) < 0)
+            {
+                return sHodnota;
+            }
+            return "\"" + sHodnota.Replace("\"", "\"\"") + "\"";
         }
 
         /// <summary>

@@ -27,9 +27,7 @@ namespace BP_Turist.Tests
             loLogin.Show();
             Pomoc.Pole<TextBox>(loLogin, "txtLogin").Text = asLogin;
             Pomoc.Pole<TextBox>(loLogin, "txtHeslo").Text = asHeslo;
-            File.AppendAllText("/tmp/dbg.txt", "login " + asLogin + "\n");
             Pomoc.Klik(loLogin, "buttonLogin_Click");
-            File.AppendAllText("/tmp/dbg.txt", "login done\n");
             loLogin.Close();
             Pomoc.Vycistit();
         }
@@ -107,6 +105,12 @@ namespace BP_Turist.Tests
                 Pomoc.Pole<TextBox>(loSeznam, "textBoxVychledat").Text = "hoš";
                 Pomoc.Klik(loSeznam, "buttonVyhledat_Click");
                 Assert.Equal("Radhošť", loMrizka.Rows.Cast<DataGridViewRow>().Single().Cells[2].Value);
+                // Smazat deletes the trip that the search left in the grid, not the one edited before.
+                using (Dialogy loDialogy = new Dialogy())
+                {
+                    Pomoc.Klik(loSeznam, "buttonSmazat_Click");
+                }
+                Assert.Equal(new[] { "Sněžka", "Lysá hora" }, Databaze.GetSeznam_Polozka().Rows.Cast<DataRow>().Select(r => r["Nazev"]));
                 loSeznam.Close();
             });
         }
@@ -146,6 +150,7 @@ namespace BP_Turist.Tests
                 {
                     FormDetailUser loDetail = new FormDetailUser();
                     loDetail.Show();
+                    Assert.Equal('*', Pomoc.Pole<TextBox>(loDetail, "txtHeslo").PasswordChar);
                     Pomoc.Pole<TextBox>(loDetail, "txtHeslo").Text = "h";
                     Pomoc.Klik(loDetail, "button1_Click");
                     Assert.Equal(new[] { "Není vyplněn login" }, loDialogy.Zpravy);
@@ -157,6 +162,33 @@ namespace BP_Turist.Tests
                     Assert.True(loDetail.OKClicked);
                     Assert.Equal(1, Databaze.GetUzivatel(loDetail.IDPolozka).Prava);
                 }
+            });
+        }
+
+        [Fact]
+        public void SeznamUzivatelu_SmazatAktualniRadek_PrazdnySeznamNespadne()
+        {
+            Databaze.SaveUzivatele(new Uzivatel { Login = "jan", Heslo = "tajné" });
+            Databaze.SaveUzivatele(new Uzivatel { Login = "eva", Heslo = "heslo" });
+            Pomoc.NaOkne(() =>
+            {
+                FormUser loSeznam = new FormUser();
+                loSeznam.Show();
+                DataGridView loMrizka = Pomoc.Pole<DataGridView>(loSeznam, "dgvSeznam");
+                using (Dialogy loDialogy = new Dialogy())
+                {
+                    // The first row is current when the list opens; after a delete the new first row is.
+                    Pomoc.Klik(loSeznam, "buttonSmazat_Click");
+                    Assert.Equal("eva", Databaze.GetSeznam_Uzivatelu().Rows.Cast<DataRow>().Single()["Login"]);
+                    Assert.False(loMrizka.Columns[2].Visible);
+                    Pomoc.Klik(loSeznam, "buttonSmazat_Click");
+                    Assert.Empty(Databaze.GetSeznam_Uzivatelu().Rows);
+
+                    Pomoc.Klik(loSeznam, "dgvSeznam_CellClick", new DataGridViewCellEventArgs(1, -1));
+                    Pomoc.Klik(loSeznam, "buttonUpravit_Click");
+                    Assert.Equal(0, ((FormDetailUser)loDialogy.Okna.Single()).IDPolozka);
+                }
+                loSeznam.Close();
             });
         }
 
@@ -177,6 +209,7 @@ namespace BP_Turist.Tests
                 Assert.False(loMrizka.Columns[0].Visible);
                 using (Dialogy loDialogy = new Dialogy())
                 {
+                    loMrizka.CurrentCell = loMrizka.Rows[1].Cells[2];
                     Pomoc.Klik(loFotky, "dgvSeznam_CellClick", new DataGridViewCellEventArgs(2, 1));
                     Pomoc.Klik(loFotky, "buttonObrazek_Click");
                     Assert.Equal(30, Pomoc.Pole<PictureBox>(loDialogy.Okna.Single(), "pcbMain").Image.Width);
@@ -196,7 +229,7 @@ namespace BP_Turist.Tests
             string lsSlozka = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "vylet_xdg")).FullName;
             string lsZaznam = Path.Combine(lsSlozka, "predano.txt");
             File.Delete(lsZaznam);
-            File.WriteAllText(Path.Combine(lsSlozka, "xdg-open"), "#!/bin/sh\nprintf '%s' \"$1\" >> " + lsZaznam + "\n");
+            File.WriteAllText(Path.Combine(lsSlozka, "xdg-open"), "#!/bin/sh\nprintf '%s\\n' \"$1\" >> " + lsZaznam + "\n");
             Process.Start("chmod", "+x " + Path.Combine(lsSlozka, "xdg-open")).WaitForExit();
             string lsCesta = Environment.GetEnvironmentVariable("PATH");
             Environment.SetEnvironmentVariable("PATH", lsSlozka + ":" + lsCesta);
@@ -207,19 +240,57 @@ namespace BP_Turist.Tests
                     FormVidea loVidea = new FormVidea { ID_Vylet = liVylet };
                     loVidea.Show();
                     DataGridView loMrizka = Pomoc.Pole<DataGridView>(loVidea, "dgvSeznam");
-                    // Before a row is chosen the button starts nothing.
+                    // The first row is current when the list opens.
                     Pomoc.Klik(loVidea, "buttonPrehrat_Click");
+                    // A click on the second row, then on a header, which keeps that row.
+                    loMrizka.CurrentCell = loMrizka.Rows[1].Cells[2];
                     Pomoc.Klik(loVidea, "dgvSeznam_CellClick", new DataGridViewCellEventArgs(2, 1));
+                    Pomoc.Klik(loVidea, "dgvSeznam_CellClick", new DataGridViewCellEventArgs(2, -1));
+                    Pomoc.Klik(loVidea, "buttonPrehrat_Click");
+                    using (Dialogy loDialogy = new Dialogy())
+                    {
+                        // Smazat deletes the current row: the chosen video, then the first row that the
+                        // reloaded list makes current.
+                        Pomoc.Klik(loVidea, "buttonSmazat_Click");
+                        Assert.Equal("/videa/první.mp4", Databaze.GetSeznam_Videa(liVylet).Rows.Cast<DataRow>().Single()["Path"]);
+                        Pomoc.Klik(loVidea, "buttonSmazat_Click");
+                        Assert.Empty(Databaze.GetSeznam_Videa(liVylet).Rows);
+                    }
+                    // With the list empty, a header click and the button do nothing.
+                    Pomoc.Klik(loVidea, "dgvSeznam_CellClick", new DataGridViewCellEventArgs(2, -1));
                     Pomoc.Klik(loVidea, "buttonPrehrat_Click");
                     loVidea.Close();
                 });
-                for (int i = 0; i < 50 && !File.Exists(lsZaznam); i++) { Thread.Sleep(100); }
-                Assert.Equal("/videa/druhé video.mp4", File.ReadAllText(lsZaznam));
+                for (int i = 0; i < 50 && (!File.Exists(lsZaznam) || File.ReadAllLines(lsZaznam).Length < 2); i++) { Thread.Sleep(100); }
+                Thread.Sleep(200);
+                Assert.Equal(new[] { "/videa/druhé video.mp4", "/videa/první.mp4" }, File.ReadAllLines(lsZaznam).OrderBy(s => s, StringComparer.Ordinal));
             }
             finally
             {
                 Environment.SetEnvironmentVariable("PATH", lsCesta);
             }
+        }
+
+        [Fact]
+        public void Prilohy_SmazatAktualniRadek()
+        {
+            int liVylet = Pomoc.UlozitVylet("Sněžka");
+            Databaze.SavePriloha(new Priloha { ID_Vylet = liVylet, Path = "/prilohy/mapa.pdf" });
+            Databaze.SavePriloha(new Priloha { ID_Vylet = liVylet, Path = "/prilohy/jizdenky.pdf" });
+            Pomoc.NaOkne(() =>
+            {
+                FormPrilohy loPrilohy = new FormPrilohy { ID_Vylet = liVylet };
+                loPrilohy.Show();
+                using (Dialogy loDialogy = new Dialogy())
+                {
+                    // Without a click the first row, current when the list opens, is deleted.
+                    Pomoc.Klik(loPrilohy, "buttonSmazat_Click");
+                    Assert.Equal("/prilohy/jizdenky.pdf", Databaze.GetSeznam_Prilohy(liVylet).Rows.Cast<DataRow>().Single()["Path"]);
+                    Pomoc.Klik(loPrilohy, "buttonSmazat_Click");
+                    Assert.Empty(Databaze.GetSeznam_Prilohy(liVylet).Rows);
+                }
+                loPrilohy.Close();
+            });
         }
 
         private static void OveritZpravu(string asSoubor, string asPopis, int aiObrazku)
@@ -274,18 +345,20 @@ namespace BP_Turist.Tests
                 loDetail.Show();
                 using (Dialogy loDialogy = new Dialogy())
                 {
-                    Pomoc.Klik(loSeznam, "dgvSeznam_CellClick", new DataGridViewCellEventArgs(2, 0));
+                    // The trip of the first row, current when the list opens, is reported.
                     File.Delete(lsZprava);
                     Pomoc.Klik(loSeznam, "button1_Click");
                     OveritZpravu(lsZprava, "Výstup na Sněžka", 2);
 
-                    File.Delete(lsZprava);
+                    // Each later report of the trip replaces the one before.
                     Pomoc.Klik(loDetail, "buttonExport_Click");
+                    OveritZpravu(lsZprava, "Výstup na Sněžka", 2);
+                    Pomoc.Klik(loSeznam, "button1_Click");
                     OveritZpravu(lsZprava, "Výstup na Sněžka", 2);
 
                     Assert.All(loDialogy.Okna, o => Assert.Equal(lsZprava,
                         Pomoc.Pole<Microsoft.Web.WebView2.WinForms.WebView2>(o, "webViewReport").Source.LocalPath));
-                    Assert.Equal(2, loDialogy.Okna.Count);
+                    Assert.Equal(3, loDialogy.Okna.Count);
                 }
                 loDetail.Close();
                 loSeznam.Close();
@@ -296,7 +369,7 @@ namespace BP_Turist.Tests
         public void ExportCsvAHtml_VsechnyVylety()
         {
             Pomoc.UlozitVylet("Sněžka");
-            Databaze.SavePolozka(new Polozka { Nazev = "Ještěd", Webove_Stranky = "javascript:alert(1)" });
+            Databaze.SavePolozka(new Polozka { Nazev = "Ještěd", Popis = "Sraz; 8:00\nu \"chaty\"", Webove_Stranky = "javascript:alert(1)" });
             string lsCsv = Path.Combine(Path.GetTempPath(), "vylety_test.csv");
             string lsHtml = Path.Combine(Path.GetTempPath(), "vylety_test.html");
             File.Delete(lsCsv);
@@ -315,7 +388,8 @@ namespace BP_Turist.Tests
                 }
                 loSeznam.Close();
             });
-            Assert.Equal(new[] { "Sněžka;Krkonoše;Výstup na Sněžka;1. 6. 2026;100 Kč;https://example.cz", "Ještěd;;;;;javascript:alert(1)" }, File.ReadAllLines(lsCsv));
+            Assert.Equal("Sněžka;Krkonoše;Výstup na Sněžka;1. 6. 2026;100 Kč;https://example.cz" + Environment.NewLine
+                + "Ještěd;;\"Sraz; 8:00\nu \"\"chaty\"\"\";;;javascript:alert(1)" + Environment.NewLine, File.ReadAllText(lsCsv));
             string lsStranka = System.Net.WebUtility.HtmlDecode(File.ReadAllText(lsHtml));
             Assert.Contains("<h2>" + Environment.NewLine + "Ještěd" + Environment.NewLine + "</h2>", lsStranka);
             Assert.Contains("<a href=\"https://example.cz\" target=\"_blank\">https://example.cz</a>", lsStranka);
