@@ -22,6 +22,8 @@ namespace BP_Turist
             pcbMain.SizeMode = PictureBoxSizeMode.StretchImage;
 
             string PathimageStr = Path;
+            // With no photo chosen or its file gone, the picture stays empty.
+            if (!File.Exists(PathimageStr)) { return; }
             // A copy is shown, so the file is released at once and not kept locked.
             using (Image loObrazek = Image.FromFile(PathimageStr))
             {

@@ -209,10 +209,13 @@ namespace BP_Turist.Tests
                 Assert.False(loMrizka.Columns[0].Visible);
                 using (Dialogy loDialogy = new Dialogy())
                 {
+                    // The first row, current when the list opens, is a photo whose file is gone.
+                    Pomoc.Klik(loFotky, "buttonObrazek_Click");
+                    Assert.Null(Pomoc.Pole<PictureBox>(loDialogy.Okna.Single(), "pcbMain").Image);
                     loMrizka.CurrentCell = loMrizka.Rows[1].Cells[2];
                     Pomoc.Klik(loFotky, "dgvSeznam_CellClick", new DataGridViewCellEventArgs(2, 1));
                     Pomoc.Klik(loFotky, "buttonObrazek_Click");
-                    Assert.Equal(30, Pomoc.Pole<PictureBox>(loDialogy.Okna.Single(), "pcbMain").Image.Width);
+                    Assert.Equal(30, Pomoc.Pole<PictureBox>(loDialogy.Okna[1], "pcbMain").Image.Width);
                 }
                 loFotky.Close();
             });
