@@ -943,47 +943,47 @@ namespace BP_Turist
                 {
                     {
                         // vyber z listu informace
-                        string sUkol = System.Net.WebUtility.HtmlEncode(ot.Rows[i]["Nazev"].ToString());
-                        string sUkolPopis = System.Net.WebUtility.HtmlEncode(ot.Rows[i]["Lokace"].ToString());
-                        string sUkolText = System.Net.WebUtility.HtmlEncode(ot.Rows[i]["Popis"].ToString());
-                        string sUkolTermin = System.Net.WebUtility.HtmlEncode(ot.Rows[i]["Termin"].ToString());
-                        string sUkol6 = System.Net.WebUtility.HtmlEncode(ot.Rows[i]["Vstupne"].ToString());
-                        string sUkol7 = ot.Rows[i]["Webove_Stranky"].ToString();
-                        // The raw address is kept in sUkol7 only to test whether it is a link.
+                        string sNazev = System.Net.WebUtility.HtmlEncode(ot.Rows[i]["Nazev"].ToString());
+                        string sLokace = System.Net.WebUtility.HtmlEncode(ot.Rows[i]["Lokace"].ToString());
+                        string sPopis = System.Net.WebUtility.HtmlEncode(ot.Rows[i]["Popis"].ToString());
+                        string sTermin = System.Net.WebUtility.HtmlEncode(ot.Rows[i]["Termin"].ToString());
+                        string sVstupne = System.Net.WebUtility.HtmlEncode(ot.Rows[i]["Vstupne"].ToString());
+                        string sWeboveStranky = ot.Rows[i]["Webove_Stranky"].ToString();
+                        // The raw address is kept in sWeboveStranky only to test whether it is a link.
                         // Both the href and the visible text use the encoded form, so quotes in
                         // the value cannot break the attribute.
-                        string sOdkazText = System.Net.WebUtility.HtmlEncode(sUkol7);
+                        string sOdkazText = System.Net.WebUtility.HtmlEncode(sWeboveStranky);
 
                         sw.WriteLine(@"<h1>");
                         // The number starts at 1 for display, while i starts at 0.
                         sw.WriteLine($"Název výletu {i + 1}:");
                         sw.WriteLine(@"</h1>");
                         sw.WriteLine(@"<h2>");
-                        sw.WriteLine($"{sUkol}");
+                        sw.WriteLine($"{sNazev}");
                         sw.WriteLine(@"</h2>");
                         sw.WriteLine(@"<h2>");
                         sw.WriteLine("Lokace:");
                         sw.WriteLine(@"</h2>");
                         sw.WriteLine(@"<p>");
-                        sw.WriteLine($"{sUkolPopis}");
+                        sw.WriteLine($"{sLokace}");
                         sw.WriteLine(@"</p>");
                         sw.WriteLine(@"<h2>");
                         sw.WriteLine("Popis:");
                         sw.WriteLine(@"</h2>");
                         sw.WriteLine(@"<p>");
-                        sw.WriteLine($"{sUkolText}");
+                        sw.WriteLine($"{sPopis}");
                         sw.WriteLine(@"</p>");
                         sw.WriteLine(@"<h2>");
                         sw.WriteLine("Termín:");
                         sw.WriteLine(@"</h2>");
                         sw.WriteLine(@"<p>");
-                        sw.WriteLine($"{sUkolTermin}");
+                        sw.WriteLine($"{sTermin}");
                         sw.WriteLine(@"</p>");
                         sw.WriteLine(@"<h2>");
                         sw.WriteLine("Vstupné:");
                         sw.WriteLine(@"</h2>");
                         sw.WriteLine(@"<p>");
-                        sw.WriteLine($"{sUkol6}");
+                        sw.WriteLine($"{sVstupne}");
                         sw.WriteLine(@"</p>");
                         sw.WriteLine(@"<h2>");
                         sw.WriteLine("Webové stránky:");
@@ -991,10 +991,10 @@ namespace BP_Turist
                         sw.WriteLine(@"<p>");
                         // Only addresses that JeOdkazWebu accepts become links; anything else is
                         // written as plain text.
-                        if (JeOdkazWebu(sUkol7))
+                        if (JeOdkazWebu(sWeboveStranky))
                         {
                             // An address without a scheme gets http://, so it does not point at a local file.
-                            string sOdkaz = sUkol7.Contains(':') ? sOdkazText : "http://" + sOdkazText;
+                            string sOdkaz = sWeboveStranky.Contains(':') ? sOdkazText : "http://" + sOdkazText;
                             sw.WriteLine($"<a href=\"{sOdkaz}\" target=\"_blank\">{sOdkazText}</a>");
                         }
                         else
