@@ -115,7 +115,7 @@ namespace BP_Turist
 
         public static DataTable GetSeznam_Fotky(int aiID_Vylet)
         {
-            return SeznamVyletu("Fotka", "Path", aiID_Vylet);
+            return RadkyVyletu("Fotka", "Path", aiID_Vylet);
         }
 
         /// <summary>
@@ -147,7 +147,7 @@ namespace BP_Turist
 
         public static DataTable GetSeznam_Videa(int aiID_Vylet)
         {
-            return SeznamVyletu("Video", "Path", aiID_Vylet);
+            return RadkyVyletu("Video", "Path", aiID_Vylet);
         }
 
         public static bool SaveVideo(Video aoVideo)
@@ -162,7 +162,7 @@ namespace BP_Turist
 
         public static DataTable GetSeznam_Harmonogram(int aiID_Vylet)
         {
-            return SeznamVyletu("Harmonogram", "Termin_cas", aiID_Vylet);
+            return RadkyVyletu("Harmonogram", "Termin_cas", aiID_Vylet);
         }
 
         public static bool SaveHarmonogram(Harmonogram aoHarmonogram)
@@ -178,7 +178,7 @@ namespace BP_Turist
 
         public static DataTable GetSeznam_Prilohy(int aiID_Vylet)
         {
-            return SeznamVyletu("Priloha", "Path", aiID_Vylet);
+            return RadkyVyletu("Priloha", "Path", aiID_Vylet);
         }
 
         public static bool SavePriloha(Priloha aoPriloha)
@@ -207,7 +207,7 @@ namespace BP_Turist
         /// <summary>
         /// The rows of one trip in a table whose columns are ID, ID_Vylet, the given one and Popis.
         /// </summary>
-        private static DataTable SeznamVyletu(string asTabulka, string asSloupec, int aiID_Vylet)
+        private static DataTable RadkyVyletu(string asTabulka, string asSloupec, int aiID_Vylet)
         {
             return Tabulka($"SELECT ID, ID_Vylet, {asSloupec}, Popis FROM {asTabulka} WHERE ID_Vylet = @p0 ORDER BY ID", aiID_Vylet);
         }

@@ -68,19 +68,19 @@ public partial class FormFotky : Form
 
     private void dgvSeznam_CellClick(object sender, DataGridViewCellEventArgs e)
     {
-        int miRowIndex = e.RowIndex;
+        int li_Row = e.RowIndex;
         // A header click gives row -1, so the grid's current row is taken; with none, no photo.
-        if (miRowIndex < 0)
+        if (li_Row < 0)
         {
-            miRowIndex = dgvSeznam.CurrentCellAddress.Y;
+            li_Row = dgvSeznam.CurrentCellAddress.Y;
         }
-        if (miRowIndex < 0 || miRowIndex >= dgvSeznam.Rows.Count)
+        if (li_Row < 0 || li_Row >= dgvSeznam.Rows.Count)
         {
             miID_Polozka = 0;
             return;
         }
 
-        miID_Polozka = int.Parse(dgvSeznam.Rows[miRowIndex].Cells[0].Value.ToString());
+        miID_Polozka = int.Parse(dgvSeznam.Rows[li_Row].Cells[0].Value.ToString());
     }
 
     private void buttonPridat_Click(object sender, EventArgs e)

@@ -288,10 +288,10 @@ namespace BP_Turist
                 // Close is called before the user form is shown. If this is the application's main
                 // form, closing it may end the message loop once the dialog returns.
                 this.Close();
-                FormUser vzapici = new FormUser();
-                vzapici.FormBorderStyle = FormBorderStyle.FixedDialog;
-                vzapici.StartPosition = FormStartPosition.CenterScreen;
-                vzapici.ShowDialog();
+                FormUser vFormUser = new FormUser();
+                vFormUser.FormBorderStyle = FormBorderStyle.FixedDialog;
+                vFormUser.StartPosition = FormStartPosition.CenterScreen;
+                vFormUser.ShowDialog();
 
 
             }
@@ -326,11 +326,11 @@ namespace BP_Turist
 
         private void menuManual_Click(object sender, EventArgs e)
         {
-            FormNapoveda vnpv = new FormNapoveda();
-            vnpv.FormBorderStyle = FormBorderStyle.FixedDialog;
-            vnpv.StartPosition = FormStartPosition.CenterScreen;
+            FormNapoveda vNapoveda = new FormNapoveda();
+            vNapoveda.FormBorderStyle = FormBorderStyle.FixedDialog;
+            vNapoveda.StartPosition = FormStartPosition.CenterScreen;
 
-            vnpv.ShowDialog();
+            vNapoveda.ShowDialog();
         }
 
         private void menuAbout_Click(object sender, EventArgs e)
@@ -788,11 +788,11 @@ namespace BP_Turist
                 DateTime now = DateTime.Now;
                 // The cs-CZ culture gives Czech month names no matter which culture the machine
                 // uses.
-                string visitDate = now.ToString("dd. MMMM yyyy", new System.Globalization.CultureInfo("cs-CZ"));
-                string visitTime = now.ToString("HH:mm", new System.Globalization.CultureInfo("cs-CZ"));
+                string datum = now.ToString("dd. MMMM yyyy", new System.Globalization.CultureInfo("cs-CZ"));
+                string cas = now.ToString("HH:mm", new System.Globalization.CultureInfo("cs-CZ"));
 
                 iTextSharp.text.Paragraph footerText =
-                    new iTextSharp.text.Paragraph($"Zpráva vygenerována dne {visitDate} v {visitTime}",
+                    new iTextSharp.text.Paragraph($"Zpráva vygenerována dne {datum} v {cas}",
                     footerFont);
                 footerText.Alignment = iTextSharp.text.Element.ALIGN_CENTER;
                 footerText.SpacingBefore = 5f;

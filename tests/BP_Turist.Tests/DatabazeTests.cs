@@ -88,7 +88,7 @@ namespace BP_Turist.Tests
         /// Two rows for trip 1 and one for trip 2: the list holds only the trip's rows in the
         /// order the forms show, and a delete takes one row.
         /// </summary>
-        private static void OveritSeznamVyletu(Func<int, DataTable> aoSeznam, Func<int, string, int> aoUlozit, Func<int, bool> aoSmazat, string asSloupec)
+        private static void OveritRadkyVyletu(Func<int, DataTable> aoSeznam, Func<int, string, int> aoUlozit, Func<int, bool> aoSmazat, string asSloupec)
         {
             int liPrvni = aoUlozit(1, "první");
             aoUlozit(1, "druhý");
@@ -107,7 +107,7 @@ namespace BP_Turist.Tests
         [Fact]
         public void Fotky_UlozitVypsatNacistSmazat()
         {
-            OveritSeznamVyletu(Databaze.GetSeznam_Fotky, (v, p) =>
+            OveritRadkyVyletu(Databaze.GetSeznam_Fotky, (v, p) =>
             {
                 Fotka loFotka = new Fotka { ID_Vylet = v, Path = p, Popis = "foto" };
                 Assert.True(Databaze.SaveFotka(loFotka));
@@ -119,7 +119,7 @@ namespace BP_Turist.Tests
         [Fact]
         public void Videa_UlozitVypsatSmazat()
         {
-            OveritSeznamVyletu(Databaze.GetSeznam_Videa, (v, p) =>
+            OveritRadkyVyletu(Databaze.GetSeznam_Videa, (v, p) =>
             {
                 Video loVideo = new Video { ID_Vylet = v, Path = p, Popis = "video" };
                 Assert.True(Databaze.SaveVideo(loVideo));
@@ -130,7 +130,7 @@ namespace BP_Turist.Tests
         [Fact]
         public void Harmonogram_UlozitVypsatSmazat()
         {
-            OveritSeznamVyletu(Databaze.GetSeznam_Harmonogram, (v, t) =>
+            OveritRadkyVyletu(Databaze.GetSeznam_Harmonogram, (v, t) =>
             {
                 Harmonogram loBod = new Harmonogram { ID_Vylet = v, Termin_cas = t, Popis = "odjezd" };
                 Assert.True(Databaze.SaveHarmonogram(loBod));
@@ -141,7 +141,7 @@ namespace BP_Turist.Tests
         [Fact]
         public void Prilohy_UlozitVypsatSmazat()
         {
-            OveritSeznamVyletu(Databaze.GetSeznam_Prilohy, (v, p) =>
+            OveritRadkyVyletu(Databaze.GetSeznam_Prilohy, (v, p) =>
             {
                 Priloha loPriloha = new Priloha { ID_Vylet = v, Path = p, Popis = "mapa" };
                 Assert.True(Databaze.SavePriloha(loPriloha));
