@@ -49,17 +49,15 @@ namespace BP_Turist
             }
             else
             {
-                //Pokud ano tak Èteni dat z DB do FORM
+                //Pokud ano tak Čtení dat z DB do FORM
                 NacistData();
                 // Must follow NacistData, because it copies the fields of the freshly loaded
                 // moPolozka into the controls.
                 SetItems();
             }
-            //Story Board NastaveniStart
             NastaveniStart();
         }
 
-        //Story Bord NastaveniStart + metoda
         private void NastaveniStart()
         {
             Text = "Detail výletu";

@@ -33,7 +33,6 @@ namespace BP_Turist
         private ToolStripMenuItem menuUkoncit;
         private ToolStripSeparator toolStripSeparator1;
         private ToolStripSeparator toolStripSeparator2;
-        #region swag
         private int miID_Polozka = 0;
 
 
@@ -134,7 +133,6 @@ namespace BP_Turist
             }
 
         }
-        #endregion
 
 
 
