@@ -1,5 +1,3 @@
-using BP_Turist;
-
 namespace BP_Turist
 {
   

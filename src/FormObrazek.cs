@@ -1,5 +1,3 @@
-using BP_Turist;
-
 namespace BP_Turist
 {
     public partial class FormObrazek : Form
@@ -21,11 +19,10 @@ namespace BP_Turist
             this.Text = "Detail obrázku";            
             pcbMain.SizeMode = PictureBoxSizeMode.StretchImage;
 
-            string PathimageStr = Path;
             // With no photo chosen or its file gone, the picture stays empty.
-            if (!File.Exists(PathimageStr)) { return; }
+            if (!File.Exists(Path)) { return; }
             // A copy is shown, so the file is released at once and not kept locked.
-            using (Image loObrazek = Image.FromFile(PathimageStr))
+            using (Image loObrazek = Image.FromFile(Path))
             {
                 pcbMain.Image = new Bitmap(loObrazek);
             }

@@ -235,7 +235,7 @@ namespace BP_Turist
             // writes Zprava_Vyletu_12.pdf on the desktop. If the file is open elsewhere this
             // throws before the try block, so no message box is shown.
             FileStream souborPDF = new FileStream(cestaPDF, FileMode.Create);
-            PdfWriter writer = PdfWriter.GetInstance(document, souborPDF);
+            PdfWriter.GetInstance(document, souborPDF);
             document.Open();
 
             // Registrace poskytovatele kódování pro správné zobrazení češtiny
