@@ -48,14 +48,14 @@ namespace BP_Turist
 
             for (int i = 0; i < dgvSeznam.Rows.Count; i++)
             {
-                if (dgvSeznam.Rows[i].Cells[0].Value is null)
+                if (dgvSeznam.Rows[i].Cells[(int)cConstant.ePrilohy.id_priloha].Value is null)
                 {
                     continue;
                 }
 
-                if (int.Parse(dgvSeznam.Rows[i].Cells[0].Value.ToString()) == miID_Polozka)
+                if (int.Parse(dgvSeznam.Rows[i].Cells[(int)cConstant.ePrilohy.id_priloha].Value.ToString()) == miID_Polozka)
                 {
-                    dgvSeznam.CurrentCell = dgvSeznam.Rows[i].Cells[2];
+                    dgvSeznam.CurrentCell = dgvSeznam.Rows[i].Cells[(int)cConstant.ePrilohy.path];
                     break;
                 }
 
@@ -71,7 +71,7 @@ namespace BP_Turist
             if (dialogResult == DialogResult.Yes)
             {
                 // The attachment of the grid's current row is deleted.
-                dgvSeznam_CellClick(null, new DataGridViewCellEventArgs(2, dgvSeznam.CurrentCellAddress.Y));
+                dgvSeznam_CellClick(null, new DataGridViewCellEventArgs((int)cConstant.ePrilohy.path, dgvSeznam.CurrentCellAddress.Y));
                 if (Databaze.DeletePriloha(miID_Polozka))
                 {
                     NacistData();
